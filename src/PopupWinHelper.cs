@@ -37,7 +37,7 @@ namespace PopupLib
             var txtBlock = new TextBlock();
             txtBlock.FontSize = 20;
             txtBlock.Foreground = Brushes.Blue;
-            txtBlock.Padding = new Thickness() { Left = 20, Top = 20, Right = 20, Bottom = 20 };
+            txtBlock.Padding = msgPadding;
             txtBlock.VerticalAlignment = VerticalAlignment.Center;
             txtBlock.HorizontalAlignment = HorizontalAlignment.Center;
             txtBlock.TextWrapping = TextWrapping.Wrap;
